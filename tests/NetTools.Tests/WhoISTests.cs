@@ -1,0 +1,39 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using WhoisMasterWPF;
+using Xunit;
+
+namespace NetTools.Tests
+{
+    // Run through tests/run: stubs/hosts names the whois servers, and the stand-in answers them.
+    public class WhoISTests
+    {
+        static string Record(string server, string domain)
+        {
+            return File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "whois", server, domain));
+        }
+
+        [Fact]
+        public void WhoisReturnsTheRecordOfItsComServer()
+        {
+            Assert.Equal(Record("whois.opensrs.net", "example.com"), WhoIS.Whois("example.com").ToString());
+        }
+
+        [Fact]
+        public void GetWhoisReturnsTheOrgRecordWithoutTags()
+        {
+            string record = Record("whois.publicinterestregistry.net", "example.org");
+            Assert.Contains("<b>", record);
+            Assert.Equal(Regex.Replace(record, "<[^>]*>", ""), WhoIS.GetWhois("example.org"));
+        }
+
+        [Fact]
+        public void FailuresGiveTheirMessages()
+        {
+            Assert.StartsWith("Network error : ", WhoIS.Whois("unknown-name.com").ToString());
+            Assert.Equal("No match for \"missing.com\".\n", WhoIS.Whois("missing.com").ToString());
+            Assert.Equal("", WhoIS.GetWhois("example.net"));
+        }
+    }
+}
