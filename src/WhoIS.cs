@@ -649,8 +649,8 @@ namespace WhoisMasterWPF
             string whoisData_strWhois = string.Empty;
             string whoisdataloc = string.Empty;
             {
-                // Only the switch key is trimmed. The DNS lookup and the query below use
-                // DomainName exactly as passed, including any surrounding whitespace.
+                // Only surrounding whitespace is trimmed, here and for the DNS lookup and the query
+                // below.
                 string domain = DomainName.Trim();
                 string[] domainSplash = domain.Split('.');
                 int lengthDS = domainSplash.Length;
@@ -1225,7 +1225,7 @@ namespace WhoisMasterWPF
                 // The whois query is sent only when the domain itself resolves in DNS. A name that
                 // does not resolve throws here, and the result is the "Network error" text rather
                 // than a whois record.
-                System.Net.IPAddress[] IPs = System.Net.Dns.GetHostAddresses(DomainName);
+                System.Net.IPAddress[] IPs = System.Net.Dns.GetHostAddresses(DomainName.Trim());
                 System.Net.IPAddress lookupIP = IPs.FirstOrDefault();
                 // An empty address list returns "No data available" without contacting the whois
                 // server. The resolved address is not used further.
@@ -1238,7 +1238,7 @@ namespace WhoisMasterWPF
                     using (var ns = sck.GetStream())
                     {
                         // Send whois query for domain
-                        byte[] query = Encoding.ASCII.GetBytes(String.Format("{0}\r\n", DomainName));
+                        byte[] query = Encoding.ASCII.GetBytes(String.Format("{0}\r\n", DomainName.Trim()));
 
                         // Write query
                         ns.Write(query, 0, query.Length);

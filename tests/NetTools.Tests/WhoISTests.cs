@@ -14,10 +14,12 @@ namespace NetTools.Tests
             return File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "whois", server, domain));
         }
 
-        [Fact]
-        public void WhoisReturnsTheRecordOfItsComServer()
+        [Theory]
+        [InlineData("example.com")]
+        [InlineData(" example.com ")]
+        public void WhoisReturnsTheRecordOfItsComServer(string name)
         {
-            Assert.Equal(Record("whois.opensrs.net", "example.com"), WhoIS.Whois("example.com").ToString());
+            Assert.Equal(Record("whois.opensrs.net", "example.com"), WhoIS.Whois(name).ToString());
         }
 
         [Fact]
