@@ -94,8 +94,20 @@ namespace WhoisMasterWPF
         {
             CheckPort.IsEnabled = false;
             string ipAddress = this.PortCheckIPTextBox.Text.Trim();
-            int portToCheck = Convert.ToInt32(this.TCPPortTextBox.Text);
+            int portToCheck;
+            try
+            {
+                portToCheck = Convert.ToInt32(this.TCPPortTextBox.Text);
+            }
+            catch (Exception ex)
+            {
+                // An empty, non-numeric or too large port is shown here and no check runs.
+                PortCheckErrorTextBlock.Text = ex.Message;
+                CheckPort.IsEnabled = true;
+                return;
+            }
 
+            PortCheckErrorTextBlock.Text = "";
             PortStatus.Text = "";
             TCPPortTextBlock.Text = this.TCPPortTextBox.Text;
             CheckingPortWaitTextBlock.Visibility = System.Windows.Visibility.Visible;
