@@ -648,10 +648,10 @@ namespace WhoisMasterWPF
             // Whois server appropriate for domain
             string whoisData_strWhois = string.Empty;
             string whoisdataloc = string.Empty;
+            // Only surrounding whitespace is trimmed, here and for the DNS lookup and the query
+            // below.
+            string domain = DomainName.Trim();
             {
-                // Only surrounding whitespace is trimmed, here and for the DNS lookup and the query
-                // below.
-                string domain = DomainName.Trim();
                 string[] domainSplash = domain.Split('.');
                 int lengthDS = domainSplash.Length;
                 int DS = lengthDS - 1;
@@ -1225,7 +1225,7 @@ namespace WhoisMasterWPF
                 // The whois query is sent only when the domain itself resolves in DNS. A name that
                 // does not resolve throws here, and the result is the "Network error" text rather
                 // than a whois record.
-                System.Net.IPAddress[] IPs = System.Net.Dns.GetHostAddresses(DomainName.Trim());
+                System.Net.IPAddress[] IPs = System.Net.Dns.GetHostAddresses(domain);
                 System.Net.IPAddress lookupIP = IPs.FirstOrDefault();
                 // An empty address list returns "No data available" without contacting the whois
                 // server. The resolved address is not used further.
@@ -1238,7 +1238,7 @@ namespace WhoisMasterWPF
                     using (var ns = sck.GetStream())
                     {
                         // Send whois query for domain
-                        byte[] query = Encoding.ASCII.GetBytes(String.Format("{0}\r\n", DomainName.Trim()));
+                        byte[] query = Encoding.ASCII.GetBytes(String.Format("{0}\r\n", domain));
 
                         // Write query
                         ns.Write(query, 0, query.Length);
