@@ -1222,14 +1222,8 @@ namespace WhoisMasterWPF
             StringBuilder data = new StringBuilder();
             try
             {
-                // The whois query is sent only when the domain itself resolves in DNS. A name that
-                // does not resolve throws here, and the result is the "Network error" text rather
-                // than a whois record.
-                System.Net.IPAddress[] IPs = System.Net.Dns.GetHostAddresses(domain);
-                System.Net.IPAddress lookupIP = IPs.FirstOrDefault();
-                // An empty address list returns "No data available" without contacting the whois
-                // server. The resolved address is not used further.
-                if (lookupIP == null) return whoisdataloc;
+                // The whois server is asked whether or not the domain itself resolves, so an
+                // unregistered name gets the server's own reply.
                 // Create socket and connect
                 using (var sck = new TcpClient(foundWhoisServer, 43))
                 {

@@ -33,7 +33,9 @@ namespace NetTools.Tests
         [Fact]
         public void FailuresGiveTheirMessages()
         {
-            Assert.StartsWith("Network error : ", WhoIS.Whois("unknown-name.com").ToString());
+            // The .net server has no stand-in, so its connection is refused.
+            Assert.StartsWith("Network error : ", WhoIS.Whois("example.net").ToString());
+            // missing.com has no address, as an unregistered name, and its server is still asked.
             Assert.Equal("No match for \"missing.com\".\n", WhoIS.Whois("missing.com").ToString());
             Assert.Equal("", WhoIS.GetWhois("example.net"));
         }
