@@ -76,7 +76,7 @@ namespace WhoisMasterWPF
                     PingReply replypayload = pingSender.Send(hostAddress[0], 3000);
                     if (replypayload.Status == IPStatus.Success)
                     {
-                        result += "\n\rReply from " + ipAddress + "(" + hostAddress[0].ToString() + ")" + "    bytes=" + replypayload.Buffer.Length.ToString() + "   time=" + replypayload.RoundtripTime.ToString() + "ms" + "   TTL=" + replypayload.Options.Ttl.ToString() + "";
+                        result += "\n\rReply from " + ipAddress + "(" + hostAddress[0].ToString() + ")" + "    bytes=" + replypayload.Buffer.Length.ToString() + "   time=" + replypayload.RoundtripTime.ToString() + "ms" + "   TTL=" + replypayload.Options?.Ttl.ToString() + "";
                     }
                     else if (replypayload.Status == IPStatus.TimedOut)
                     {
@@ -88,6 +88,7 @@ namespace WhoisMasterWPF
             {
                 result += ex.Message;
             }
+            pingSender.Dispose();
             return result;
         }
         private async void CheckPort_Click(object sender, RoutedEventArgs e)
@@ -149,6 +150,7 @@ namespace WhoisMasterWPF
             catch
             {
                 msgStatus = "Close";
+                tc.Close();
             }
             return msgStatus;
         }
@@ -190,8 +192,18 @@ namespace WhoisMasterWPF
         {
             TraceRoute.IsEnabled = false;
             // The name is resolved here, before the task starts, and only the first address is
-            // traced.
-            IPAddress ipAddress = Dns.GetHostEntry(TraceTextBox.Text.Trim()).AddressList[0];
+            // traced. A name that doesn't resolve is shown here and no trace runs.
+            IPAddress ipAddress;
+            try
+            {
+                ipAddress = Dns.GetHostEntry(TraceTextBox.Text.Trim()).AddressList[0];
+            }
+            catch (Exception ex)
+            {
+                TraceResult.Text = ex.Message;
+                TraceRoute.IsEnabled = true;
+                return;
+            }
             var TracingResult = Task<string>.Factory.StartNew(() =>
                 {
                     return Traces(ipAddress);
