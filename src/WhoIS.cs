@@ -45,11 +45,10 @@ namespace WhoisMasterWPF
                 int DS = lengthDS - 1;
                 string last = domainSplash[DS];
                 //Domain Uzantı işlemleri.
-                switch (last)
+                switch (last.ToLowerInvariant())
                 {
                     #region topLD
-                    // The switch compares case-sensitively, so only lowercase endings match.
-                    // "EXAMPLE.COM" gives "COM", which goes to the default server. This table is
+                    // The ending is lowercased, so "EXAMPLE.COM" gives "com". This table is
                     // repeated in Whois, and a change here does not reach it. The two tables
                     // differ for "com".
                     case "ad":
@@ -595,8 +594,7 @@ namespace WhoisMasterWPF
                         break;
                     
                     #endregion topLD	
-                    // Any ending not listed above, including "" and any uppercase ending, is
-                    // queried at whois.ripe.net.
+                    // Any ending not listed above, including "", is queried at whois.ripe.net.
                     default:
                         Whowww = "whois.ripe.net"; //İlı olarak Whois sunucusu bulamazsa ripde bakacak
                         break;
@@ -623,6 +621,7 @@ namespace WhoisMasterWPF
                 // keeps the socket open blocks this call. The reply is decoded with the system
                 // ANSI code page, not ASCII.
                 Veri = sr.ReadToEnd();
+                tcpc.Close();
                 // Tags are removed only in this method. Whois returns the reply untouched.
                 Cvp = HtmlTemizle(Veri);
                 
@@ -659,7 +658,7 @@ namespace WhoisMasterWPF
                 // "org", and a trailing dot gives "", which falls to the default.
                 string last = domainSplash[DS];
                 //Domain Uzantı işlemleri.
-                switch (last)
+                switch (last.ToLowerInvariant())
                 {
                     #region topLD
                     // This copy of the GetWhois table must be edited separately. It matches that
@@ -1207,8 +1206,7 @@ namespace WhoisMasterWPF
                         break;
 
                     #endregion topLD	
-                    // Unlisted endings, the empty key and uppercase endings all go to
-                    // whois.ripe.net.
+                    // Unlisted endings and the empty key go to whois.ripe.net.
                     default:
                         foundWhoisServer = "whois.ripe.net"; //İlı olarak Whois sunucusu bulamazsa ripde bakacak
                         break;
