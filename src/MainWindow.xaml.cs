@@ -145,11 +145,13 @@ namespace WhoisMasterWPF
                 // TCP handshake succeeds.
                 tc.Connect(hostAddress[0], port);
                 msgStatus = "Open";
-                tc.Close();
             }
             catch
             {
                 msgStatus = "Close";
+            }
+            finally
+            {
                 tc.Close();
             }
             return msgStatus;
