@@ -68,7 +68,6 @@ namespace WhoisMasterWPF
             {
                 // Only the first resolved address is pinged. An IP literal resolves to itself.
                 IPAddress[] hostAddress = Dns.GetHostAddresses(ipAddress);
-                IPAddress ipAddr = IPAddress.Parse(hostAddress[0].ToString());
                 // Four echoes of up to 3000 ms each, so a silent host takes about 12 s. Statuses
                 // other than Success and TimedOut add no line.
                 for (int i = 0; i < 4; i++)
@@ -76,7 +75,7 @@ namespace WhoisMasterWPF
                     PingReply replypayload = pingSender.Send(hostAddress[0], 3000);
                     if (replypayload.Status == IPStatus.Success)
                     {
-                        result += "\n\rReply from " + ipAddress + "(" + hostAddress[0].ToString() + ")" + "    bytes=" + replypayload.Buffer.Length.ToString() + "   time=" + replypayload.RoundtripTime.ToString() + "ms" + "   TTL=" + replypayload.Options?.Ttl.ToString() + "";
+                        result += "\n\rReply from " + ipAddress + "(" + hostAddress[0].ToString() + ")" + "    bytes=" + replypayload.Buffer.Length.ToString() + "   time=" + replypayload.RoundtripTime.ToString() + "ms" + "   TTL=" + replypayload.Options?.Ttl.ToString();
                     }
                     else if (replypayload.Status == IPStatus.TimedOut)
                     {
@@ -121,7 +120,7 @@ namespace WhoisMasterWPF
 
             // This literal must match the "Open" string returned by PortChecking. Any other result
             // is shown as closed.
-            if (PortCheckingResult.Result.ToString() == "Open")
+            if (PortCheckingResult.Result == "Open")
             {
                 PortStatus.Foreground = Brushes.LawnGreen;
                 PortStatus.Text = "Open";
@@ -212,7 +211,7 @@ namespace WhoisMasterWPF
                 });
             TraceResult.Text = "Please Wait...";
             await TracingResult;
-            TraceResult.Text = TracingResult.Result.ToString();
+            TraceResult.Text = TracingResult.Result;
             TraceRoute.IsEnabled = true;
         }
         private string Traces(IPAddress ipAddress)
@@ -226,7 +225,7 @@ namespace WhoisMasterWPF
                 pingOptions.DontFragment = true;
                 pingOptions.Ttl = 1;
                 int maxHops = 30;
-                result = "" + "Tracing route to " + ipAddress + " over a maximum of " + maxHops + "Hops" + "\n\r";
+                result = "Tracing route to " + ipAddress + " over a maximum of " + maxHops + "Hops" + "\n\r";
                 // Each pass sends one echo with the current TTL, so the hop that drops it answers.
                 // TTL runs from 1 up to maxHops, and the loop stops early on the first Success.
                 for (int cursor = 1; cursor < maxHops + 1; cursor++)
