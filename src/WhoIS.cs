@@ -40,9 +40,7 @@ namespace WhoisMasterWPF
                 // Only surrounding whitespace is trimmed. Inner spaces and letter case are kept.
                 string domain = DomainName.Trim();
                 string[] domainSplash = domain.Split('.');
-                int lengthDS = domainSplash.Length;
-                int DS = lengthDS - 1;
-                string last = domainSplash[DS];
+                string last = domainSplash[domainSplash.Length - 1];
                 //Domain Uzantı işlemleri.
                 switch (last.ToLowerInvariant())
                 {
@@ -604,11 +602,11 @@ namespace WhoisMasterWPF
                 // throws here and ends in the empty-string result.
                 tcpc.Connect(Whowww, 43);
                 //Byte olarak Domaini yolla
-                string Domain = DomainName.Trim() + Environment.NewLine;
+                string Domain = domain + Environment.NewLine;
                 // The query is the domain followed by a line break, because the server reads one
                 // line. On Windows, Environment.NewLine is "\r\n". ASCII encoding turns each
                 // non-ASCII character into '?'.
-                byte[] bajt = Encoding.ASCII.GetBytes((Domain.ToCharArray()));
+                byte[] bajt = Encoding.ASCII.GetBytes(Domain);
                 Stream stream = tcpc.GetStream();
                 // Domain.Length is a valid byte count only because ASCII encoding yields exactly
                 // one byte per character. For example, "example.com\r\n" is 13 characters and 13
@@ -625,13 +623,13 @@ namespace WhoisMasterWPF
                 Cvp = HtmlTemizle(Veri);
                 
             }
-            catch (Exception ex) //Hata Denetimi
+            catch (Exception) //Hata Denetimi
             {
                
             }
             // This is empty when the server sent nothing and also when any step above threw. The
             // caller cannot tell the two cases apart.
-            return (Cvp);
+            return Cvp;
         }
 
         /// <summary>
@@ -646,16 +644,13 @@ namespace WhoisMasterWPF
             // Whois server appropriate for domain
             string whoisData_strWhois = string.Empty;
             string whoisdataloc = string.Empty;
-            // Only surrounding whitespace is trimmed, here and for the DNS lookup and the query
-            // below.
+            // Only surrounding whitespace is trimmed, here and for the query below.
             string domain = DomainName.Trim();
             {
                 string[] domainSplash = domain.Split('.');
-                int lengthDS = domainSplash.Length;
-                int DS = lengthDS - 1;
                 // The key is chosen the same way as in GetWhois. For example, "a.b.org" gives
                 // "org", and a trailing dot gives "", which falls to the default.
-                string last = domainSplash[DS];
+                string last = domainSplash[domainSplash.Length - 1];
                 //Domain Uzantı işlemleri.
                 switch (last.ToLowerInvariant())
                 {
