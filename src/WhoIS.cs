@@ -39,8 +39,8 @@ namespace WhoisMasterWPF
             {
                 // Only surrounding whitespace is trimmed. Inner spaces and letter case are kept.
                 string domain = DomainName.Trim();
-                string[] domainSplash = domain.Split('.');
-                string last = domainSplash[domainSplash.Length - 1];
+                string[] domainParts = domain.Split('.');
+                string last = domainParts[domainParts.Length - 1];
                 //Domain Uzantı işlemleri.
                 switch (last.ToLowerInvariant())
                 {
@@ -647,10 +647,10 @@ namespace WhoisMasterWPF
             // Only surrounding whitespace is trimmed, here and for the query below.
             string domain = DomainName.Trim();
             {
-                string[] domainSplash = domain.Split('.');
+                string[] domainParts = domain.Split('.');
                 // The key is chosen the same way as in GetWhois. For example, "a.b.org" gives
                 // "org", and a trailing dot gives "", which falls to the default.
-                string last = domainSplash[domainSplash.Length - 1];
+                string last = domainParts[domainParts.Length - 1];
                 //Domain Uzantı işlemleri.
                 switch (last.ToLowerInvariant())
                 {
